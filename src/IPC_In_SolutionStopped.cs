@@ -1,0 +1,20 @@
+using System.Windows.Forms;
+
+namespace ScriptedController
+{    
+    /// <summary>
+    /// Solver message that a run stopped, which resumes the script only if it is waiting.
+    /// </summary>
+    public class IPC_In_SolutionStopped
+    {
+        public static void Empty( PData PD )
+        {
+            IO_LoggerFile.Post( "Solution (go for or go to) stopped." );
+
+            if ( WorkManager.Waiting )
+            {
+                WorkManager.Resume();
+            }
+        }
+    }
+}

@@ -1,0 +1,15 @@
+namespace ScriptedController {
+using System;
+
+
+public class IPC_Out_Scramble {
+
+public static void Make() {
+  string Temp = System.Environment.NewLine;
+  // Each request goes on its own line so the receiver can split entries.
+  IPC_OutBox.AddContent( "<scramble/>" + Temp );
+  IO_LoggerFile.Post( "Scramble requested." );
+} // Make
+
+} // class
+} // namespace

@@ -1,0 +1,18 @@
+namespace ScriptedController
+{
+	public class S_SolutionFailed
+	{
+		public static void Make()
+		{
+			// Declares an empty tag that may appear any number of times and calls
+			// IPC_In_SolutionFailed.Empty.
+			new STag(
+				"solutionfailed/",
+				STag.Types.EMPTYTAG,
+				STag.Processes.SKIPTEXT,
+				STag.Permits.ANYNUMBER,
+				new STag.CalloutDelegate(IPC_In_SolutionFailed.Empty)
+			);
+		}
+	}
+}
