@@ -24,7 +24,7 @@ namespace ScriptedController
 
 		public static bool Exists(string Filename)
 		{
-			if(File.Exists(Filename))
+			if(System.IO.File.Exists(Filename))
 				return true;
 			else
 				return false;

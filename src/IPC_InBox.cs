@@ -45,7 +45,7 @@ namespace ScriptedController
 			if(Locked)
 				return;
 
-			if(!File.Exists(IPC_Pipe.In))
+			if(!System.IO.File.Exists(IPC_Pipe.In))
 				return;
 
 			StreamReader SR;
@@ -84,7 +84,7 @@ namespace ScriptedController
 			ArchiveCount++;
 
 			// The file is deleted before parsing, so a new message can arrive during the parse.
-			File.Delete(IPC_Pipe.In);
+			System.IO.File.Delete(IPC_Pipe.In);
 
 			Msg_Parser.Call(Message);
 			MainWindow.AddMessageParser("Ready");

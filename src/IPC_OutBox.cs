@@ -62,7 +62,7 @@ namespace ScriptedController
 
             // The solver deletes the file after reading it; while the file still exists the
             // pending content stays queued and waits for a later tick.
-            if ( File.Exists( IPC_Pipe.Out ) ) { return; }
+            if ( System.IO.File.Exists( IPC_Pipe.Out ) ) { return; }
 
             try
             {
@@ -110,7 +110,7 @@ namespace ScriptedController
 
         public static bool IsReady()
         {
-            if ( File.Exists( IPC_Pipe.Out ) ) { return false; }
+            if ( System.IO.File.Exists( IPC_Pipe.Out ) ) { return false; }
             else { return true; }
         }
 	}

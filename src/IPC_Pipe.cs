@@ -26,8 +26,8 @@ namespace ScriptedController
 		{
 			if (IPC_Timer.IsActive())
 			{
-				File.Delete(In);
-				File.Delete(Out);
+				System.IO.File.Delete(In);
+				System.IO.File.Delete(Out);
 			}
 		}
 		public static void SetID(string IDArg)

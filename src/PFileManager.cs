@@ -130,7 +130,7 @@ namespace ScriptedController
 
 		public static bool Verify(string FileName)
 		{
-			return File.Exists(FileName);
+			return System.IO.File.Exists(FileName);
 		}
 	}
 }

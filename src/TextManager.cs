@@ -1,4 +1,3 @@
-using AspenApp;
 
 namespace ScriptedController
 {
