@@ -14,9 +14,9 @@ namespace ScriptedController
 				ID = IPC_Pipe_ID.Get();
 
 			string Dir = Path.GetDirectoryName(Solver);
-			// A backslash is added only when the solver path has a directory part, so a bare file
+			// A separator is added only when the solver path has a directory part, so a bare file
 			// name gives pipes in the current directory.
-			string Dos = Dir + (Dir.Length > 0 ? @"\" : "");
+			string Dos = Dir + (Dir.Length > 0 ? Path.DirectorySeparatorChar.ToString() : "");
 
 			// The names are reversed on purpose: the controller reads what the solver writes out.
 			In = Dos + "SolverOut" + ID;
