@@ -27,5 +27,23 @@ namespace ScriptedController.Tests
                 Assert.Equal((int)FormWindowState.Normal, WindowStateManager.GetState());
             });
         }
+
+        [Fact]
+        public void HelpAndViewMenusOpenTheirWindows()
+        {
+            Ui.Run(() =>
+            {
+                M_About.Instance.PerformClick();
+                Assert.Contains("Scripted Controller - About", Ui.Dialogs.Single());
+
+                Session.Run(Session.Logger() + "<comment>viewed</comment>");
+                M_LoggerFile.Instance.PerformClick();
+                M_Script.Instance.PerformClick();
+                Form[] Viewers = Application.OpenForms.OfType<TextViewer>().ToArray();
+                Assert.Contains("viewed", Ui.Texts(Viewers.Single(F => F.Text.EndsWith("Logger File"))));
+                Assert.Contains("<comment>viewed</comment>", Ui.Texts(Viewers.Single(F => F.Text.EndsWith("Script"))));
+                foreach (Form F in Viewers) F.Close();
+            });
+        }
     }
 }
