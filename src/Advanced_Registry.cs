@@ -55,6 +55,7 @@ namespace ScriptedController
             CB.Text = "Clear application registry on program exit.";
             CB.AutoSize = true;
             CB.Location = new Point(10,158);
+            CB.Checked = IsChecked;
             // Hooked after the initial state is set, so building the page never fires the handler.
             CB.CheckedChanged += new EventHandler(OnCheckedChanged);
         }

@@ -17,6 +17,9 @@ namespace ScriptedController
 		}
 		public static void Failed(PData PD)
 		{
+			// The run ends as a No at a pause ends it.
+			IO_LoggerFile.Post("Model failed to parse.");
+			WorkManager.Stopped = true;
 		}
 	}
 }

@@ -58,6 +58,7 @@ namespace ScriptedController
                 PParserEngine.Reset();
                 PTimer.Start();
                 PFileManager.Load(Data);
+                MainWindow.AddBytes(new FileInfo(Filename).Length.ToString());
                 PParserEngine.Call(Data);
                 PTimer.Finish();
                 PMetrics.Make();

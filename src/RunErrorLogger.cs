@@ -56,13 +56,6 @@ if( RD.Comment != "N/A" )
 	Rec += "Comment : " + RD.Comment + EOL;
 	
 IO_LoggerFile.Post(Rec);
-
-// A runtime error ends the wait for a solver reply, so the sequence is resumed here instead of
-// stalling.
-if( WorkManager.Waiting == true )
-	{
-	WorkManager.Resume();
-	}
 }
 }
 }

@@ -37,6 +37,7 @@ namespace ScriptedController.Tests
                 Assert.Contains("Scripted Controller - About", Ui.Dialogs.Single());
 
                 Session.Run(Session.Logger() + "<comment>viewed</comment>");
+                Assert.Equal(new System.IO.FileInfo(Session.File("test.script")).Length.ToString(), Ui.Note("Bytes"));
                 M_LoggerFile.Instance.PerformClick();
                 M_Script.Instance.PerformClick();
                 Form[] Viewers = Application.OpenForms.OfType<TextViewer>().ToArray();

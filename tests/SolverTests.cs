@@ -164,9 +164,11 @@ namespace ScriptedController.Tests
                 Assert.Empty(Ui.Dialogs);
 
                 int Closes = Ui.CloseRequests;
-                Session.Run(Session.Logger() + Session.Launch() + "<displayruntimeerrors/>" + Bad);
-                Assert.Equal(Closes + 1, Ui.CloseRequests);
+                Session.Load(Session.Logger() + Session.Launch() + "<displayruntimeerrors/>" + Bad + "<comment>ran on</comment>");
+                Ui.Pump(() => Ui.CloseRequests == Closes + 1, "close");
+                Ui.Wait(200);
                 Assert.Contains(Ui.Dialogs, D => D.Contains("Runtime Error") && D.Contains("Variable : Nope"));
+                Assert.DoesNotContain("ran on", Session.Read("run.log"));
             });
         }
 
@@ -207,6 +209,7 @@ namespace ScriptedController.Tests
                 Tabs[9].Controls.OfType<RadioButton>().First(R => R.Text == "None").Checked = true;
 
                 Tabs[7].Controls.OfType<CheckBox>().Single().Checked = true;
+                Assert.True(new Advanced_Registry().CB.Checked);
                 MainWindow.This.Close();
                 Assert.Null(Microsoft.Win32.Registry.CurrentUser.OpenSubKey(AppMain.AppName));
                 Dialog.Close();
@@ -224,6 +227,8 @@ namespace ScriptedController.Tests
                 Ui.Pump(() => Ui.Dialogs.Count > 0, "parser report");
                 Assert.Contains("Bad statement", Ui.Dialogs[0]);
                 Assert.Contains("Line 2", Ui.Dialogs[0]);
+                Ui.Pump(() => Ui.Note("Work Status") == "Stopped", "stop");
+                Assert.Contains("Model failed to parse.", Session.Read("run.log"));
                 Session.Finish();
 
                 Session.Run(Session.Logger() + Session.Launch() + "<continueonerror/>"
