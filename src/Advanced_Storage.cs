@@ -15,7 +15,7 @@ namespace ScriptedController
 			Manager_Storage.Install(this);
 
 			new Note(this, 10, 290,
-				"Total : " + Roster_Variables.GetCount());
+				"Total : " + Storage.Get().Count);
 			new Note(this, 220, 10, "Storage Data");
 
 			Box = new TextBox();

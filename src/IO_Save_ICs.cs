@@ -14,7 +14,13 @@ namespace ScriptedController
       StringBuilder Builder = new StringBuilder (10000);
       string Return = Environment.NewLine;
       ArrayList Roster = Storage.Get ();
-      // Throws when storage is empty; the first row sets the last index used for every row.
+      // With no stored values there are no current values to save, so the save is reported as
+      // failed; otherwise the first row sets the last index used for every row.
+      if (Roster.Count == 0 || ((StorageData)Roster [0]).Values.Count == 0)
+        {
+        MainWindow.AddFileIO ("Saving IC's " + Filename + " ... Failed");
+        return;
+        }
       StorageData SD = (StorageData)Roster [0];
       // Example: five stored values give Top = 4; every row is assumed to hold at least that many
       // values.

@@ -12,9 +12,8 @@ namespace ScriptedController
 		{
 			try
 			{
-				StreamWriter SW = new StreamWriter(Carry.Filename);
-				SW.Write(Carry.Content);
-				SW.Close();
+				using(StreamWriter SW = new StreamWriter(Carry.Filename))
+					SW.Write(Carry.Content);
 				Carry.OK = true;
 			}
 			catch
@@ -28,9 +27,8 @@ namespace ScriptedController
 			try
 			{
 				// The true argument appends, creating the file if it is missing.
-				StreamWriter SW = new StreamWriter(Carry.Filename,true);
-				SW.Write(Carry.Content);
-				SW.Close();
+				using(StreamWriter SW = new StreamWriter(Carry.Filename,true))
+					SW.Write(Carry.Content);
 				Carry.OK = true;
 			}
 			catch

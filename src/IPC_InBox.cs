@@ -55,9 +55,8 @@ namespace ScriptedController
 				Locked = true;
 				MainWindow.AddMessageParser("Working");
 
-				SR = new StreamReader(IPC_Pipe.In);
-				Message = SR.ReadToEnd(); 
-				SR.Close();
+				using(SR = new StreamReader(IPC_Pipe.In))
+					Message = SR.ReadToEnd();
 			}
 			catch(Exception ex)
 			{
@@ -83,12 +82,19 @@ namespace ScriptedController
 			Archive.Append(Message);
 			ArchiveCount++;
 
-			// The file is deleted before parsing, so a new message can arrive during the parse.
-			System.IO.File.Delete(IPC_Pipe.In);
+			// The file is deleted before parsing, so a new message can arrive during the parse; a
+			// failure in either still unlocks the inbox for the next poll.
+			try
+			{
+				System.IO.File.Delete(IPC_Pipe.In);
 
-			Msg_Parser.Call(Message);
-			MainWindow.AddMessageParser("Ready");
-			Locked = false;
+				Msg_Parser.Call(Message);
+				MainWindow.AddMessageParser("Ready");
+			}
+			finally
+			{
+				Locked = false;
+			}
 		}
 	}
 }

@@ -70,9 +70,7 @@ namespace ScriptedController
                 string Root1 = "<solverin>" + nl;
                 string Root2 = "</solverin>" + nl + nl;
                 Message = Root1 + Content.ToString() + Root2;
-                StreamWriter SW = new StreamWriter( IPC_Pipe.Out );
-                SW.Write( Message );
-                SW.Close();
+                using ( StreamWriter SW = new StreamWriter( IPC_Pipe.Out ) ) { SW.Write( Message ); }
             }
             catch ( Exception E )
             {

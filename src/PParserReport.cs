@@ -15,8 +15,8 @@ namespace ScriptedController
 		public static void ShowReport(PParserReportData Data)
 		{
 			Sounds.Beep();
-			PParserReport Report = new PParserReport(Data);
-			Report.ShowDialog();
+			using(PParserReport Report = new PParserReport(Data))
+				Report.ShowDialog();
 			IO_LoggerFile.Post("Fatal script or model parsing error.");
 		}
 

@@ -59,6 +59,8 @@ if( UsingPipeID == true )
 // The whole root element is quoted as one argument, so spaces inside it stay together.
 Arg = " \"<root>" + ModelXml + "</root>\"";
 
+// The earlier process object, alive or exited, is released before it is replaced.
+if( Task != null ) Task.Dispose();
 Task = new Process();
 Task.StartInfo.FileName = Solver;
 Task.StartInfo.Arguments = Arg;

@@ -136,6 +136,13 @@ namespace ScriptedController.Tests
                 Assert.Equal("Piped", Manager_Title.Get());
                 Assert.Equal(1, IPC_InBox.GetArchiveCount());
                 Assert.Equal(Reply, IPC_InBox.GetArchive());
+
+                System.IO.File.WriteAllText(IPC_Pipe.In, "<solverout><varroster><var>System.X</var></varroster>"
+                    + "<valuesframe><val>1</val><val>2</val></valuesframe></solverout>");
+                Assert.Throws<ArgumentOutOfRangeException>(() => IPC_InBox.Receive());
+                System.IO.File.WriteAllText(IPC_Pipe.In, "<solverout><title>Again</title></solverout>");
+                IPC_InBox.Receive();
+                Assert.Equal("Again", Manager_Title.Get());
                 System.IO.File.Delete(IPC_Pipe.Out);
             });
         }

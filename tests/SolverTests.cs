@@ -109,6 +109,11 @@ namespace ScriptedController.Tests
         {
             Ui.Run(() =>
             {
+                Storage.Clear();
+                Session.Run("<saveics><filename>" + Session.File("none.txt") + "</filename></saveics>");
+                Assert.Equal("Saving IC's " + Session.File("none.txt") + " ... Failed", Ui.Note("File IO"));
+                Assert.False(System.IO.File.Exists(Session.File("none.txt")));
+
                 Session.Run(Session.Logger() + Session.Launch() + GoTo2
                     + "<saveics><filename>" + Session.File("ics.txt") + "</filename></saveics>"
                     + "<savesolution><filename>" + Session.File("sol.txt") + "</filename></savesolution>"
