@@ -13,14 +13,12 @@ namespace ScriptedController
     public static string Name = "PipeIDDefined";
 
     /// <summary>
-    /// Example: ticks divided by ten million gives whole seconds; the first four digits are dropped
-    /// to keep a shorter, run-specific string.
+    /// The clock in whole seconds; the first four digits are dropped to keep a shorter,
+    /// run-specific string.
     /// </summary>
     public static void Install()
       {
-      double D = 10000000;
-      double X = Math.Round(DateTime.Now.Ticks/D);
-      ID = X.ToString().Substring(4);
+      ID = Math.Round(TimingTools.GetSeconds()).ToString().Substring(4);
       }
       
     /// <summary>

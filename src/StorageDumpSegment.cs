@@ -51,7 +51,7 @@ namespace ScriptedController
     /// </summary>
     private static int GetStart (double Start)
       {
-      ArrayList SplitXs = Storage.GetValues ("System.X");
+      ArrayList SplitXs = Storage.GetValues (SystemNames.X);
       int Limit = SplitXs.Count - 1;
       int J;
       for (J = Limit; J >= 0; J--)
@@ -70,7 +70,7 @@ namespace ScriptedController
     /// </summary>
     private static int GetStop (double Stop)
       {
-      ArrayList SplitXs = Storage.GetValues ("System.X");
+      ArrayList SplitXs = Storage.GetValues (SystemNames.X);
       int Limit = SplitXs.Count - 1;
       int J;
       for (J = 0; J <= Limit; J++)

@@ -46,7 +46,7 @@ namespace ScriptedController
         private static int GetStart(double Start)
         {
             //X is the key, get a list ref
-            ArrayList LX = Storage.GetValues("System.X");
+            ArrayList LX = Storage.GetValues(SystemNames.X);
             
             //Get last entry reference
             int Hi = LX.Count - 1;
@@ -71,7 +71,7 @@ namespace ScriptedController
         private static int GetStop(double Stop)
         {
             //X is the key, get a list ref
-            ArrayList LX = Storage.GetValues("System.X");
+            ArrayList LX = Storage.GetValues(SystemNames.X);
                                   
             //Get last entry reference
             int Hi = LX.Count - 1;

@@ -15,7 +15,7 @@ namespace ScriptedController
 			IO_LoggerFile.Post("Save IC's : " + Filename);
             // When set, this overrides the stored independent variable before saving, so the saved
             // conditions start at that point.
-            if ( HasIndependentVariable ) { Storage.SetCurrentValue( "System.X", IndependentVariable ); }
+            if ( HasIndependentVariable ) { Storage.SetCurrentValue( SystemNames.X, IndependentVariable ); }
 			IO_Save_ICs.Save( Filename );
 		}
 	}
