@@ -19,7 +19,7 @@ namespace ScriptedController
             string nl = Environment.NewLine;
 
             // The header lines come before the solution block and lie outside its tags.
-            output.Append("Filename : " + Filename + nl); ;
+            output.Append("Filename : " + Filename + nl);
             output.Append("Timestamp : " + Timestamp.Get() + nl + nl);
 
             output.Append("Controller : " + Manager_Filenames.GetController() + nl );

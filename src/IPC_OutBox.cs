@@ -79,9 +79,8 @@ namespace ScriptedController
                 // unless ShowPipeErrors is set.
                 if ( ! ShowPipeErrors ) { return; }
                 string Alert = "";
-                string NL = Environment.NewLine;
                 Alert += "Scripted controller pipe outbox failure.";
-                Alert += NL + NL;
+                Alert += nl + nl;
                 Alert += E.ToString();
                 MsgBox.Show(Alert);
             }

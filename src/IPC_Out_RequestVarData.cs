@@ -9,12 +9,7 @@ namespace ScriptedController
 		// Build and post application message.
 		public static void Make(int Index)
 		{
-			string s = "\r\n";
-
-			string d1 = "<requestvardata>";
-			string d2 = "</requestvardata>" + s;
-
-			IPC_OutBox.AddContent(d1 + Index.ToString() + d2);
+			IPC_OutBox.AddContent("<requestvardata>" + Index.ToString() + "</requestvardata>\r\n");
 		}
 	}
 }

@@ -5,9 +5,8 @@ using System;
 public class IPC_Out_Scramble {
 
 public static void Make() {
-  string Temp = System.Environment.NewLine;
   // Each request goes on its own line so the receiver can split entries.
-  IPC_OutBox.AddContent( "<scramble/>" + Temp );
+  IPC_OutBox.AddContent( "<scramble/>" + Environment.NewLine );
   IO_LoggerFile.Post( "Scramble requested." );
 } // Make
 

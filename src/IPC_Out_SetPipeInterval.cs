@@ -15,12 +15,8 @@ namespace ScriptedController
 		// Build and post application message.
 		public static void Make(string PipeInterval)
 		{
-			string s = Environment.NewLine;
-
-			string d1 = "<setpipeinterval>";
-			string d2 = "</setpipeinterval>" + s;
-
-			IPC_OutBox.AddContent(d1 + PipeInterval + d2);
+			IPC_OutBox.AddContent("<setpipeinterval>" + PipeInterval + "</setpipeinterval>"
+				+ Environment.NewLine);
 		}
 	}
 }

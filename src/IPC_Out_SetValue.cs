@@ -12,24 +12,10 @@ namespace ScriptedController
 		{
 			string CRLF = Environment.NewLine;
 
-			string SV, OV, CV, Var, Val;
-
-			OV = "<var>";
-			CV = "</var>" + CRLF;
-
-			Var = OV + VarArg + CV;
-
-			OV = "<val>";
-			CV = "</val>" + CRLF;
-
-			Val = OV + ValArg + CV;
-
-			SV = Var + Val;
-
-			OV = "<setvalue>" + CRLF;
-			CV = "</setvalue>" + CRLF;
-
-			IPC_OutBox.AddContent(OV + SV + CV);
+			IPC_OutBox.AddContent("<setvalue>" + CRLF
+				+ "<var>" + VarArg + "</var>" + CRLF
+				+ "<val>" + ValArg + "</val>" + CRLF
+				+ "</setvalue>" + CRLF);
 
 			IO_LoggerFile.Post("Set value (parameter change) requested.");
 		}

@@ -34,13 +34,11 @@ namespace ScriptedController
       // The registry account is created before the state and location reads below, which depend on
       // it.
       RegistryManager.CreateAccount ();
-      Text = (String)AppMain.AppName;
+      Text = AppMain.AppName;
       Icon = ResourceManager.GetAppIcon();
       WindowState = (FormWindowState)WindowStateManager.GetState();
       StartPosition = FormStartPosition.Manual;
-      Rectangle R;
-      R = new Rectangle ();
-      R = WindowLocationManager.GetLocation ();
+      Rectangle R = WindowLocationManager.GetLocation ();
       Size = new Size (R.Width, R.Height);
       Location = new Point (R.X, R.Y);
       M_TopLevel.Create ();

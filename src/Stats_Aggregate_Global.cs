@@ -22,7 +22,7 @@ namespace ScriptedController
       {
       Scores = 0;
       Sum = 0;
-      Min = double.MaxValue; ;
+      Min = double.MaxValue;
       Max = double.MinValue;
       Bounds = 0;
       Passed = 0;

@@ -33,7 +33,7 @@ namespace ScriptedController
                 // An unset limit never fails, so one-sided bounds work.
                 bool Under = ( Data.HasMin && ( Data.Val < Data.Min ) );
                 bool Over = ( Data.HasMax && ( Data.Val > Data.Max ) );
-                Data.Failed = ( Under || Over )? true : false ;
+                Data.Failed = ( Under || Over );
                 Data.Passed = ! Data.Failed;
             }
 

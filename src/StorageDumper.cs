@@ -17,9 +17,6 @@ namespace ScriptedController
             // The large initial capacity avoids repeated growth when the dump is long.
             System.Text.StringBuilder Sb = new System.Text.StringBuilder(1000000);
 
-            //A pointer to the StorageList
-            ArrayList StorageList = Storage.Get();
-
             string SeparatorType = RegistrySeparators.GetType();
             bool Pad = RegistrySeparators.GetPad();
             int PadCount = RegistrySeparators.GetCount();

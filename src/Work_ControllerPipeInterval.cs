@@ -12,8 +12,7 @@ namespace ScriptedController
 		{
 			// Changes the local timer; no message is sent to the solver.
 			IPC_Timer.SetInterval(Interval);
-			string Msg = "New controller pipe interval : ";
-			IO_LoggerFile.Post(Msg + Interval.ToString());
+			IO_LoggerFile.Post("New controller pipe interval : " + Interval.ToString());
 		}
 	}
 }

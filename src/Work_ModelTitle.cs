@@ -8,10 +8,8 @@ namespace ScriptedController
 		}
 		public override void Calc()
 		{
-			string Title = Manager_Title.Get();
-
 			// Writes whatever title is stored, which is "Not Available" until one arrives.
-			IO_LoggerFile.AppendLine("Model Title : " + Title);
+			IO_LoggerFile.AppendLine("Model Title : " + Manager_Title.Get());
 		}
 	}
 }

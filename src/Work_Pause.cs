@@ -16,10 +16,7 @@ namespace ScriptedController
 
         public override void Calc()
         {
-            string Msg = Content + " Continue?";
-            DialogResult CC = MsgBox.YesNo( Msg );
-
-            if ( CC == DialogResult.No )
+            if ( MsgBox.YesNo( Content + " Continue?" ) == DialogResult.No )
             {
                 // Only a No stops the script, and a Yes goes straight on.
                 WorkManager.Stopped = true;

@@ -12,8 +12,7 @@ namespace ScriptedController
 		{
 			// The interval is sent to the solver as raw text.
 			IPC_Out_SetPipeInterval.Make(Interval);
-			string Msg = "New solver pipe interval : ";
-			IO_LoggerFile.Post(Msg + Interval);
+			IO_LoggerFile.Post("New solver pipe interval : " + Interval);
 		}
 	}
 }
