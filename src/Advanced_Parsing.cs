@@ -18,21 +18,21 @@ namespace ScriptedController
 
 			new Note(this, 10, 10, "Scripted Controller - Script");
 
-			Label Lbl = new Label();
+			Label ControllerLabel = new Label();
 
-			Lbl.Parent = this;
-			Lbl.Location = new Point(20, 30);
-			Lbl.Size = new Size(260, 100);
-			Lbl.Text = ControllerText;
+			ControllerLabel.Parent = this;
+			ControllerLabel.Location = new Point(20, 30);
+			ControllerLabel.Size = new Size(260, 100);
+			ControllerLabel.Text = ControllerText;
 
 			new Note(this, 10, 150, "Model Solver - Model");
 
-			Label Lbr = new Label();
+			Label SolverLabel = new Label();
 
-			Lbr.Parent = this;
-			Lbr.Location = new Point(20, 170);
-			Lbr.Size = new Size(260, 150);
-			Lbr.Text = SolverText;
+			SolverLabel.Parent = this;
+			SolverLabel.Location = new Point(20, 170);
+			SolverLabel.Size = new Size(260, 150);
+			SolverLabel.Text = SolverText;
 		}
 		public static void AddController(string Msg)
 		{

@@ -66,13 +66,13 @@ namespace ScriptedController
 				if(!ShowPipeErrors)
 					return;
 
-				string nl, s1;
-				s1 = "";
+				string nl, Alert;
+				Alert = "";
 				nl = Environment.NewLine;
-				s1 += "Scripted controller pipe inbox failure.";
-				s1 += nl + nl;
-				s1 += ex.ToString();
-				MsgBox.Show(s1);
+				Alert += "Scripted controller pipe inbox failure.";
+				Alert += nl + nl;
+				Alert += ex.ToString();
+				MsgBox.Show(Alert);
 			}
 
 			// Locked is still true only if the read succeeded.

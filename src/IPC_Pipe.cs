@@ -16,11 +16,11 @@ namespace ScriptedController
 			string Dir = Path.GetDirectoryName(Solver);
 			// A separator is added only when the solver path has a directory part, so a bare file
 			// name gives pipes in the current directory.
-			string Dos = Dir + (Dir.Length > 0 ? Path.DirectorySeparatorChar.ToString() : "");
+			string Folder = Dir + (Dir.Length > 0 ? Path.DirectorySeparatorChar.ToString() : "");
 
 			// The names are reversed on purpose: the controller reads what the solver writes out.
-			In = Dos + "SolverOut" + ID;
-			Out = Dos + "SolverIn" + ID;
+			In = Folder + "SolverOut" + ID;
+			Out = Folder + "SolverIn" + ID;
 		}
 		public static void Close()
 		{

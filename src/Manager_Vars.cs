@@ -10,26 +10,26 @@ namespace ScriptedController
 		public static void Install(TabPage TP)
 		{
 			// Create handler object.
-			V_Service OS = new V_Service(TP);
+			V_Service VS = new V_Service(TP);
 
 			// Pass roster for computing max index value.
-			OS.Roster = Roster_Variables.Get();
+			VS.Roster = Roster_Variables.Get();
 
 			// Pass callout handle.
-			OS.Pick = new V_Service.Callout(Tech_Request);
+			VS.Pick = new V_Service.Callout(RequestDetails);
 
 			// Make tree.
-			OS.MakeTree();
+			VS.MakeTree();
 
 			// Load variable structures.
-			OS.LoadStructures();
+			VS.LoadStructures();
 		}
 
 		/// <summary>
 		/// The callout must be set before the request goes out, so the reply is routed to
 		/// Advanced_Variables.AddText.
 		/// </summary>
-		public static void Tech_Request(int Index)
+		public static void RequestDetails(int Index)
 		{
 			IPC_In_VarData.Callout = new Details(Advanced_Variables.AddText);
 			IPC_Out_RequestVarData.Make(Index);

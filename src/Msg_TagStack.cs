@@ -64,8 +64,8 @@ namespace ScriptedController
           PD.Comment = "A tag was requested from the parser tag stack when it was empty.";
           throw PD;
           }
-        STag SD = (STag)Stack.Peek ();
-        return SD.Side;
+        STag Top = (STag)Stack.Peek ();
+        return Top.Side;
         }
       }
 

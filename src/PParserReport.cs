@@ -38,111 +38,111 @@ namespace ScriptedController
 
 			new OKButton(this);
 
-			Label Lb7 = new Label();
-			Lb7.Parent = this;
-			Lb7.Location = new Point(20,10);
-			Lb7.AutoSize = true;
-			Lb7.Text = "Application : " + Data.Application;
+			Label ApplicationLabel = new Label();
+			ApplicationLabel.Parent = this;
+			ApplicationLabel.Location = new Point(20,10);
+			ApplicationLabel.AutoSize = true;
+			ApplicationLabel.Text = "Application : " + Data.Application;
 
-			Label Lb6 = new Label();
-			Lb6.Parent = this;
-			Lb6.Location = new Point(20,30);
-			Lb6.AutoSize = true;
-			Lb6.Text = "Activity : " + Data.Activity;
+			Label ActivityLabel = new Label();
+			ActivityLabel.Parent = this;
+			ActivityLabel.Location = new Point(20,30);
+			ActivityLabel.AutoSize = true;
+			ActivityLabel.Text = "Activity : " + Data.Activity;
 
-			Label Lb5 = new Label();
-			Lb5.Parent = this;
-			Lb5.Location = new Point(20,50);
-			Lb5.AutoSize = true;
-			Lb5.Text = "Subject : " + Data.Subject;
+			Label SubjectLabel = new Label();
+			SubjectLabel.Parent = this;
+			SubjectLabel.Location = new Point(20,50);
+			SubjectLabel.AutoSize = true;
+			SubjectLabel.Text = "Subject : " + Data.Subject;
 
-			Label Lb4 = new Label();
-			Lb4.Parent = this;
-			Lb4.Location = new Point(20,70);
-			Lb4.AutoSize = true;
-			Lb4.Text = "Directory : " + Data.Directory;
+			Label DirectoryLabel = new Label();
+			DirectoryLabel.Parent = this;
+			DirectoryLabel.Location = new Point(20,70);
+			DirectoryLabel.AutoSize = true;
+			DirectoryLabel.Text = "Directory : " + Data.Directory;
 
-			Label Lb3 = new Label();
-			Lb3.Parent = this;
-			Lb3.Location = new Point(20,90);
-			Lb3.AutoSize = true;
-			Lb3.Text = "File : " + Data.FileName;
+			Label FileLabel = new Label();
+			FileLabel.Parent = this;
+			FileLabel.Location = new Point(20,90);
+			FileLabel.AutoSize = true;
+			FileLabel.Text = "File : " + Data.FileName;
 
-			Label Lb2 = new Label();
-			Lb2.Parent = this;
-			Lb2.Location = new Point(20,110);
-			Lb2.AutoSize = true;
-			Lb2.Text = "Position In File : " + Data.PosInFile;
+			Label PositionLabel = new Label();
+			PositionLabel.Parent = this;
+			PositionLabel.Location = new Point(20,110);
+			PositionLabel.AutoSize = true;
+			PositionLabel.Text = "Position In File : " + Data.PosInFile;
 
-			Label Lb1 = new Label();
-			Lb1.Parent = this;
-			Lb1.Location = new Point(20,130);
-			Lb1.AutoSize = true;
-			Lb1.Text = "Tag Count : " + Data.TagCount;
+			Label TagCountLabel = new Label();
+			TagCountLabel.Parent = this;
+			TagCountLabel.Location = new Point(20,130);
+			TagCountLabel.AutoSize = true;
+			TagCountLabel.Text = "Tag Count : " + Data.TagCount;
 
-			Label Lb0 = new Label();
-			Lb0.Parent = this;
-			Lb0.Location = new Point(20,150);
-			Lb0.AutoSize = true;
-			Lb0.Text = "Element : " + Data.Element;
+			Label ElementLabel = new Label();
+			ElementLabel.Parent = this;
+			ElementLabel.Location = new Point(20,150);
+			ElementLabel.AutoSize = true;
+			ElementLabel.Text = "Element : " + Data.Element;
 
             new Note(this,20,170,"Stack : ");
-			TextBox Tx8 = new TextBox();
-			Tx8.Parent = this;
-			Tx8.Location = new Point(65,170);
-			Tx8.Size = new Size(325,70);
-			Tx8.ReadOnly = true;
-			Tx8.Multiline = true;
-			Tx8.BorderStyle = BorderStyle.None;
-			Tx8.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-			Tx8.Text = Data.Stack;
+			TextBox StackBox = new TextBox();
+			StackBox.Parent = this;
+			StackBox.Location = new Point(65,170);
+			StackBox.Size = new Size(325,70);
+			StackBox.ReadOnly = true;
+			StackBox.Multiline = true;
+			StackBox.BorderStyle = BorderStyle.None;
+			StackBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+			StackBox.Text = Data.Stack;
 
-			Label La2 = new Label();
-			La2.Parent = this;
-			La2.Location = new Point(20,250);
-			La2.AutoSize = true;
-			La2.Text = "Token : " + Data.Token;
+			Label TokenLabel = new Label();
+			TokenLabel.Parent = this;
+			TokenLabel.Location = new Point(20,250);
+			TokenLabel.AutoSize = true;
+			TokenLabel.Text = "Token : " + Data.Token;
 
             new Note(this,20,270,"Math : ");
-			TextBox Tx7 = new TextBox();
-			Tx7.Parent = this;
-			Tx7.Location = new Point(60,270);
-			Tx7.Size = new Size(330,70);
-			Tx7.ReadOnly = true;
-			Tx7.Multiline = true;
-			Tx7.BorderStyle = BorderStyle.None;
-			Tx7.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+			TextBox MathBox = new TextBox();
+			MathBox.Parent = this;
+			MathBox.Location = new Point(60,270);
+			MathBox.Size = new Size(330,70);
+			MathBox.ReadOnly = true;
+			MathBox.Multiline = true;
+			MathBox.BorderStyle = BorderStyle.None;
+			MathBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 			// Math text uses bare "\n" line breaks, and a multiline TextBox needs "\r\n" to break
 			// lines.
-			Tx7.Text = Data.Math.Replace("\n","\r\n");
+			MathBox.Text = Data.Math.Replace("\n","\r\n");
 
             new Note(this,20,350,"Error : ");
-			TextBox Tx1 = new TextBox();
-			Tx1.Parent = this;
-			Tx1.Location = new Point(60,350);
-			Tx1.Size = new Size(330,70);
-			Tx1.ReadOnly = true;
-			Tx1.Multiline = true;
-			Tx1.BorderStyle = BorderStyle.None;
-			Tx1.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-			Tx1.Text = Data.Error;
+			TextBox ErrorBox = new TextBox();
+			ErrorBox.Parent = this;
+			ErrorBox.Location = new Point(60,350);
+			ErrorBox.Size = new Size(330,70);
+			ErrorBox.ReadOnly = true;
+			ErrorBox.Multiline = true;
+			ErrorBox.BorderStyle = BorderStyle.None;
+			ErrorBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+			ErrorBox.Text = Data.Error;
 
-			Label La0 = new Label();
-			La0.Parent = this;
-			La0.Location = new Point(20,430);
-			La0.AutoSize = true;
-			La0.Text = "Error No : " + Data.ErrorNo;
+			Label ErrorNoLabel = new Label();
+			ErrorNoLabel.Parent = this;
+			ErrorNoLabel.Location = new Point(20,430);
+			ErrorNoLabel.AutoSize = true;
+			ErrorNoLabel.Text = "Error No : " + Data.ErrorNo;
 
             new Note(this,20,450,"Comment : ");
-			TextBox Tx6 = new TextBox();
-			Tx6.Parent = this;
-			Tx6.Location = new Point(85,450);
-			Tx6.Size = new Size(305,70);
-			Tx6.ReadOnly = true;
-			Tx6.Multiline = true;
-			Tx6.BorderStyle = BorderStyle.None;
-			Tx6.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-			Tx6.Text = Data.Comment;
+			TextBox CommentBox = new TextBox();
+			CommentBox.Parent = this;
+			CommentBox.Location = new Point(85,450);
+			CommentBox.Size = new Size(305,70);
+			CommentBox.ReadOnly = true;
+			CommentBox.Multiline = true;
+			CommentBox.BorderStyle = BorderStyle.None;
+			CommentBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+			CommentBox.Text = Data.Comment;
 		}
 
 		/// <summary>

@@ -19,10 +19,10 @@ namespace ScriptedController
 
 			// Length of the body between the opening and the "?>" match at Next; for example,
 			// PosInFile 4 and Next 15 give 10 characters starting at index 5.
-			int end_of_instruction = PD.Next - PD.PosInFile - 1;
+			int instruction_length = PD.Next - PD.PosInFile - 1;
 
 			PD.Content =
-				PD.FileContent.Substring(PD.PosInFile + 1, end_of_instruction);
+				PD.FileContent.Substring(PD.PosInFile + 1, instruction_length);
 
 			// Skips past both characters of "?>" so that parsing resumes after the instruction.
 			PD.PosInFile = PD.Next + 1;

@@ -61,9 +61,9 @@ public class RegistryManager {
   public static string[] GetNames() {
     //names of the stored values
     RegistryKey RK = Registry.CurrentUser.OpenSubKey( AppMain.AppName );
-    string[] Temp = RK.GetValueNames();
+    string[] Names = RK.GetValueNames();
     RK.Close();
-    return Temp;
+    return Names;
   }
 
   public static System.Collections.ArrayList GetEntries() {

@@ -60,12 +60,12 @@ public class Storage {
 
   public static void GetImage( int IndexArg ) {
     // append all values of one store
-    string Temp = System.Environment.NewLine;
+    string CrLf = System.Environment.NewLine;
     string S = "";
     // IndexArg must be a valid store position; the text is one value per line.
     StorageData SD = (StorageData) Stores[ IndexArg ];
     foreach ( double V in SD.Values ) {
-      S = S + Real.GetImage( V ) + Temp;
+      S = S + Real.GetImage( V ) + CrLf;
     }
     Advanced_Storage.AddText( S );
   }
@@ -157,10 +157,10 @@ public class Storage {
   }
 
   public static void CantFindStore( string NameArg ) {
-    string Temp = "";
-    Temp += "Model controller was looking for this ";
-    Temp += "store, but couldn't find it : ";
-    MsgBox.Show( Temp + NameArg );
+    string Msg = "";
+    Msg += "Model controller was looking for this ";
+    Msg += "store, but couldn't find it : ";
+    MsgBox.Show( Msg + NameArg );
     MainWindow.CloseApplication();
   }
 

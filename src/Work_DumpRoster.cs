@@ -56,26 +56,26 @@ namespace ScriptedController
                 Data += "  " + item.Name + nl;
             }
     
-            IO_Carrier Arg = new IO_Carrier();
-            Arg.Filename = Filename;
-            Arg.Content = Data;
+            IO_Carrier Carrier = new IO_Carrier();
+            Carrier.Filename = Filename;
+            Carrier.Content = Data;
 
             // Append adds to an existing file, and otherwise the file is replaced.
             if ( Append )
             {
-                IO_Writer.Append( Arg );
+                IO_Writer.Append( Carrier );
             }
             else
             {
-                IO_Writer.Write( Arg );
+                IO_Writer.Write( Carrier );
             }
-            if ( Arg.OK )
+            if ( Carrier.OK )
             {
-                MainWindow.AddFileIO("Dumping Roster " + Arg.Filename + " ... Done");
+                MainWindow.AddFileIO("Dumping Roster " + Carrier.Filename + " ... Done");
             }
             else
             {
-                MainWindow.AddFileIO("Dumping Roster " + Arg.Filename + " ... Failed");
+                MainWindow.AddFileIO("Dumping Roster " + Carrier.Filename + " ... Failed");
             }
         }
     }
