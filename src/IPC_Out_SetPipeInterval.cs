@@ -3,11 +3,11 @@ using System.Windows.Forms;
 
 namespace ScriptedController
 {
-//	<app>
+//	<solverin>
 //	<setpipeinterval>
 //	2000
 //	</setpipeinterval>
-//	</app>
+//	</solverin>
 
 	// Builds application output messages.
 	public class IPC_Out_SetPipeInterval

@@ -1,6 +1,6 @@
 namespace ScriptedController
 {
-	public class Script_ControllerPipeInterval // <controller_pipe_interval>...</controller_pipe_interval>
+	public class Script_ControllerPipeInterval // <controllerpipeinterval>...</controllerpipeinterval>
 	{
 		/// <summary>
 		/// The element text is read as a number and truncated to int, so 2500.9 becomes 2500.
