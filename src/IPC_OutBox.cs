@@ -67,9 +67,7 @@ namespace ScriptedController
             try
             {
                 Locked = true;
-                string Root1 = "<solverin>" + nl;
-                string Root2 = "</solverin>" + nl + nl;
-                Message = Root1 + Content.ToString() + Root2;
+                Message = "<solverin>" + nl + Content.ToString() + "</solverin>" + nl + nl;
                 using ( StreamWriter SW = new StreamWriter( IPC_Pipe.Out ) ) { SW.Write( Message ); }
             }
             catch ( Exception E )

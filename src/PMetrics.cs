@@ -9,12 +9,9 @@ namespace ScriptedController
 		/// </summary>
 		public static void Make()
 		{
-			string PT = "Parsing Time : " + PTimer.ElapsedTime.ToString("f2");
-			string FC = "Files : " + PFileStack.FileCount.ToString();
-			string AC = "Tags : " + PParserEngine.TagCount.ToString();
-
-			string Content = PT + "\n" + FC + "\n" + AC + "\n";
-			Advanced_Parsing.AddController(Content);
+			Advanced_Parsing.AddController("Parsing Time : " + PTimer.ElapsedTime.ToString("f2") + "\n"
+				+ "Files : " + PFileStack.FileCount.ToString() + "\n"
+				+ "Tags : " + PParserEngine.TagCount.ToString() + "\n");
 		}
 	}
 }
